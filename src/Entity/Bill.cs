@@ -1,3 +1,5 @@
+using System.ComponentModel.DataAnnotations;
+
 using Microsoft.EntityFrameworkCore;
 
 namespace VelviTor.Entity
@@ -43,11 +45,13 @@ namespace VelviTor.Entity
         public string brand_id { get; set; } = string.Empty;
         public string company_id { get; set; } = string.Empty;
         public int? InvoiceDate { get; set; }
+        [Required]
         public string UpdatedBy { get; set; } = "API";
         /// <summary>
         /// Uses local server time, not UTC.
         /// </summary>
         public DateTime UpdatedDate { get; set; } = DateTime.Now;
+        [Required]
         public string InvoiceStatus { get; set; } = "New";
         private string _originSaleId = string.Empty;
 

@@ -1,5 +1,4 @@
 using VelviTor.ApplicationDbContext;
-using VelviTor.Models;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;

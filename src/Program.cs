@@ -1,0 +1,22 @@
+using Microsoft.EntityFrameworkCore;
+
+using VelviTor.ApplicationDbContext;
+using VelviTor.Extensions;
+using VelviTor.Stubs;
+
+var builder = Host.CreateApplicationBuilder(args);
+
+var connectionString = builder.Configuration.GetConnectionString("DefaultConnection");
+builder.Services.AddDbContext<ApplicationDbContext>(options =>
+{
+    // Sqlite picks the stand-in in stubs/ for machines without SQL Server.
+    if (builder.Configuration["DatabaseProvider"] == "Sqlite")
+        options.UseSqlServerStandIn(connectionString);
+    else
+        options.UseSqlServer(connectionString);
+});
+builder.Services.AddScoped<ApplicationDbContextInitializer>();
+
+var host = builder.Build();
+await host.InitializeDatabaseAsync();
+await host.RunAsync();
