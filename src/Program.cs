@@ -2,6 +2,7 @@ using Microsoft.EntityFrameworkCore;
 
 using VelviTor.ApplicationDbContext;
 using VelviTor.Extensions;
+using VelviTor.Services;
 using VelviTor.Stubs;
 
 var builder = Host.CreateApplicationBuilder(args);
@@ -16,6 +17,7 @@ builder.Services.AddDbContext<ApplicationDbContext>(options =>
         options.UseSqlServer(connectionString);
 });
 builder.Services.AddScoped<ApplicationDbContextInitializer>();
+builder.Services.AddScoped<IDynamicTableService>(services => services.GetRequiredService<ApplicationDbContextInitializer>());
 
 var host = builder.Build();
 await host.InitializeDatabaseAsync();
