@@ -90,14 +90,10 @@ namespace VelviTor.Entity
         public string membership_voucher { get; set; } = string.Empty;
         public string vat_customer_email { get; set; } = string.Empty;
         public string vat_payment_method { get; set; } = string.Empty;
-        /// <summary>
-        /// Stored as int, so a phone number with a leading zero or more than ten digits cannot be
-        /// held exactly.
-        /// </summary>
-        public int? vat_customer_phone { get; set; }
+        public string vat_customer_phone { get; set; }
         public string vat_customer_address { get; set; } = string.Empty;
         /// <summary>
-        /// Unlike the other strings, this one has no default and may be null.
+        /// Like vat_customer_phone and unlike the other strings, this one has no default and may be null.
         /// </summary>
         public string membership_birthday { get; set; }
         public double? partner_marketing_amount { get; set; }

@@ -300,8 +300,8 @@ namespace VelviTor.Migrations
                     b.Property<string>("vat_customer_name")
                         .HasColumnType("nvarchar(max)");
 
-                    b.Property<int?>("vat_customer_phone")
-                        .HasColumnType("int");
+                    b.Property<string>("vat_customer_phone")
+                        .HasColumnType("nvarchar(max)");
 
                     b.Property<string>("vat_payment_method")
                         .HasColumnType("nvarchar(max)");

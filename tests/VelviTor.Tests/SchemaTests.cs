@@ -31,7 +31,7 @@ namespace VelviTor.Tests
                     origin_sale_id = null,
                     datastate = 1,
                     amount = 12.5m,
-                    sale = new Sale { sale_id = "S1", origin_sale_id = null, get_amount = 12.5 },
+                    sale = new Sale { sale_id = "S1", origin_sale_id = null, get_amount = 12.5, vat_customer_phone = "084912345678" },
                     sale_detail =
                     [
                         new SaleDetails { sale_id = "S1", sale_detail_id = "D1", datastate = 1, item_id = "COFFEE", amount = 10 },
@@ -50,6 +50,7 @@ namespace VelviTor.Tests
             Assert.Equal("", bill.origin_sale_id);
             Assert.Equal(12.5m, bill.amount);
             Assert.Equal(12.5, bill.sale.get_amount);
+            Assert.Equal("084912345678", bill.sale.vat_customer_phone);
             Assert.Equal([("COFFEE", 10.0), ("TEA", 2.5)], bill.sale_detail.OrderBy(d => d.sale_detail_id).Select(d => (d.item_id, d.amount.Value)));
             Assert.Equal([("CARD", 2.5), ("CASH", 10.0)], bill.sale_payment_method.OrderBy(p => p.payment_method_id).Select(p => (p.payment_method_id, p.amount.Value)));
             Assert.Equal("New", bill.InvoiceStatus);

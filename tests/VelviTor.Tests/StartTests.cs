@@ -44,7 +44,7 @@ namespace VelviTor.Tests
                 var columns = context.Database.SqlQuery<string>($"SELECT name AS Value FROM pragma_table_info({table})").ToList();
                 Assert.Equal(entityType.GetProperties().Select(property => property.GetColumnName()).Order(), columns.Order());
             }
-            Assert.Equal(["20241220071351_Init", "20250214030406_UpdateSchema"], await context.Database.GetAppliedMigrationsAsync());
+            Assert.Equal(["20241220071351_Init", "20250214030406_UpdateSchema", "20261213123525_CustomerPhoneAsText"], await context.Database.GetAppliedMigrationsAsync());
         }
 
         [Fact]
