@@ -1,6 +1,7 @@
 using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
 
 namespace VelviTor.Migrations
 {
