@@ -12,7 +12,7 @@ namespace VelviTor.Migrations
     /// <inheritdoc />
     public partial class Init : Migration
     {
-        private sealed partial class ConstraintBuilders
+        private sealed class ConstraintBuilders
         {
             /// <summary>
             /// TColumns must expose sale_id and origin_sale_id getters; if either is absent,
@@ -20,13 +20,11 @@ namespace VelviTor.Migrations
             /// </summary>
             internal void ConfigureSaleKey<TColumns>(CreateTableBuilder<TColumns> table)
             {
-                CreateTableBuilder<TColumns> builder = table;
-                string keyName = "PK_Sale";
                 ParameterExpression x = Expression.Parameter(typeof(TColumns), "x");
                 // Builds x => new SaleKeyColumns(x.sale_id, x.origin_sale_id) by hand; EF reads
                 // the members of the new expression to find the key columns, in order, so sale_id
                 // leads the composite key and origin_sale_id follows.
-                builder.PrimaryKey(keyName, Expression.Lambda<Func<TColumns, object>>(Expression.New(typeof(SaleKeyColumns).GetConstructor(new Type[]
+                table.PrimaryKey("PK_Sale", Expression.Lambda<Func<TColumns, object>>(Expression.New(typeof(SaleKeyColumns).GetConstructor(new Type[]
                 {
                     typeof(OperationBuilder<AddColumnOperation>),
                     typeof(OperationBuilder<AddColumnOperation>)

@@ -15,13 +15,13 @@ namespace VelviTor.Migrations
         /// </summary>
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            migrationBuilder.DropTable("SaleDetails", null);
-            migrationBuilder.DropTable("SalePaymentMethods", null);
-            migrationBuilder.DropTable("TempTransactions", null);
-            migrationBuilder.DropTable("Bills", null);
-            // Sale is dropped last, after its dependent detail and payment tables, so foreign keys
-            // referencing it no longer block the drop.
-            migrationBuilder.DropTable("Sale", null);
+            migrationBuilder.DropTable("SaleDetails");
+            migrationBuilder.DropTable("SalePaymentMethods");
+            migrationBuilder.DropTable("TempTransactions");
+            migrationBuilder.DropTable("Bills");
+            // Sale is dropped last, after Bills, whose foreign key references it, so no foreign key
+            // blocks the drop.
+            migrationBuilder.DropTable("Sale");
         }
     }
 }
